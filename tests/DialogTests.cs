@@ -16,7 +16,7 @@ public class DialogTests
     {
         WhenShown(form =>
         {
-            var box = form.Controls[0].Controls; // cbPort, udAddress
+            var box = form.Controls[0].Controls;
             ((ComboBox)box[1]).SelectedIndex = 2;
             box[3].Text = "300";
             form.AcceptButton.PerformClick();
